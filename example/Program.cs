@@ -3,7 +3,8 @@ using System;
 using SilentSacks.Content;
 
 new PluginSetup().Load();
-for (int i = 1; i <= (args.Length > 0 ? int.Parse(args[0]) : 10); i++)
+int count = args.Length > 0 ? int.Parse(args[0]) : 10;
+for (int i = 1; i <= count; i++)
 {
     EnemyRespawnerVisual sack = new();
     sack.Start();

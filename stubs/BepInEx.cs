@@ -72,11 +72,12 @@ namespace BepInEx.Configuration
 
         public ConfigEntry<T> Bind<T>(string section, string key, T defaultValue, string description)
         {
-            if (!lines.Contains("[" + section + "]"))
+            int start = lines.IndexOf("[" + section + "]") + 1;
+            if (start == 0)
             {
                 lines.Add("[" + section + "]");
+                start = lines.Count;
             }
-            int start = lines.IndexOf("[" + section + "]") + 1;
             IEnumerable<string> body = lines.Skip(start).TakeWhile(l => !l.StartsWith('['));
             string value = body.Select(l => l.Split('=', 2, StringSplitOptions.TrimEntries)).FirstOrDefault(p => p[0] == key)?[1];
             if (value == null)
