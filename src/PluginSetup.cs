@@ -22,7 +22,7 @@ namespace SilentSacks.Content
         public static string EnemyDataPath = Path.Combine(ConfigManager.CustomPath, "Debug", "EnemyDataDebug.json");
 
         public static ConfigEntry<bool> HaveSoundEnabled;
-        public static ConfigEntry<float> ChanceToSpawn;
+        public static ConfigEntry<float> ChanceToKill;
 
         /// <summary>
         /// This reads the entry on each call, so it reflects the current config value. It throws if
@@ -30,7 +30,7 @@ namespace SilentSacks.Content
         /// </summary>
         public static float ChanceToKillSack
         {
-            get { return ChanceToSpawn.Value; } 
+            get { return ChanceToKill.Value; } 
         }
 
         public static bool SoundEnabled
@@ -52,7 +52,7 @@ namespace SilentSacks.Content
             ConfigFile config = new ConfigFile(configFilePath, true); //grab the good old config file
 
             HaveSoundEnabled = config.Bind<bool>(Category, "HaveSoundEnabled?", false, "Do the sacks have sound enabled? If true then all sacks will make noise. If set to false, then no sacks can make noise.");
-            ChanceToSpawn = config.Bind<float>(Category, "ChanceToKill", 0.5f, "What is probability that a sack will make not noise. (between 0 and 1. 0 being all sacks make noise, 1 being no make noise.)");
+            ChanceToKill = config.Bind<float>(Category, "ChanceToKill", 0.5f, "What is probability that a sack will make not noise. (between 0 and 1. 0 being all sacks make noise, 1 being no make noise.)");
 
             // This must run before patching, or the postfix would log through a null source.
             logSource = Log; //rename log

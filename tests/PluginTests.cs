@@ -28,7 +28,7 @@ namespace SilentSacks.Tests
         {
             new PluginSetup().Load();
             PluginSetup.HaveSoundEnabled.Value = soundEnabled;
-            PluginSetup.ChanceToSpawn.Value = chanceToKill;
+            PluginSetup.ChanceToKill.Value = chanceToKill;
             EnemyRespawnerVisual sack = new();
             sack.Start();
             Assert.Equal(audible, sack.m_sound.IsPlaying);
